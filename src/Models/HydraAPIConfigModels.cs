@@ -57,6 +57,14 @@ namespace BelriBex.Models
         [JsonProperty("arc_tolerance", NullValueHandling = NullValueHandling.Ignore)] public float? ArcTolerance { get; set; }
     }
 
+    public class ControllerParameters
+    {
+    }
+
+    public class GeneralMachineParameters
+    {
+    }
+
     /// <summary>
     /// A null section is left out of the JSON entirely rather than sent as null.
     /// </summary>
